@@ -191,21 +191,15 @@ public class Main
         this.TOF_S_WAGEN.PT = Main.__CONST_SAFETIME_2000;
         this.TOF_S_WAGEN.__TOF();
 
-        bool __39__SECTION_ID_6;
-        bool __39__SECTION_39_ID_8 = Main.IN_Fehler_Servo_15F1;
-
         // The servo input gates the release. A false IN_Fehler_Servo_15F1 removes the carriage
         // release even while the off-delay is still running.
-        __39__SECTION_ID_6 = this.TOF_S_WAGEN.Q & __39__SECTION_39_ID_8;
-        Main.S_WAGEN_OK = __39__SECTION_ID_6;
-        this.ROut_WAGEN_OK.Safe_In = __39__SECTION_ID_6;
+        Main.S_WAGEN_OK = this.TOF_S_WAGEN.Q & Main.IN_Fehler_Servo_15F1;
+        this.ROut_WAGEN_OK.Safe_In = Main.S_WAGEN_OK;
         this.ROut_WAGEN_OK.__ReleaseOutput();
         Main.R_WAGEN_OK = this.ROut_WAGEN_OK.ReleaseOut;
 
-        bool __39__SECTION_ID_6_1;
-        __39__SECTION_ID_6_1 = this.TOF_S_WAGEN2.Q & __39__SECTION_39_ID_8;
-        Main.S_WAGEN2_OK = __39__SECTION_ID_6_1;
-        this.ROut_WAGEN2_OK.Safe_In = __39__SECTION_ID_6_1;
+        Main.S_WAGEN2_OK = this.TOF_S_WAGEN2.Q & Main.IN_Fehler_Servo_15F1;
+        this.ROut_WAGEN2_OK.Safe_In = Main.S_WAGEN2_OK;
         this.ROut_WAGEN2_OK.__ReleaseOutput();
         Main.R_WAGEN2_OK = this.ROut_WAGEN2_OK.ReleaseOut;
         //#endregion
